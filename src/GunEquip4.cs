@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Unlocks the gun button only when "IsGunSold4" is 1, the flag BuyGun4 writes on purchase.
+/// </summary>
+public class GunEquip4 : MonoBehaviour
+{   
+    public GameObject LockImage;
+    public GameObject EquipedText;
+    public Button GunButton;
+    public int IsGunEquiped;
+    void Start()
+    {
+        IsGunEquiped = PlayerPrefs.GetInt("IsGunSold4");
+        if(IsGunEquiped == 1){
+            LockImage.gameObject.SetActive(false);
+            GunButton.interactable = true;
+        }else{
+            LockImage.gameObject.SetActive(true);
+            GunButton.interactable = false;
+        }
+    }
+
+    public void ShowEquipedText(){
+        EquipedText.gameObject.SetActive(true);
+    }
+}

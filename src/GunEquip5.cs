@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Unlocks the gun button only when "IsGunSold5" is 1, the flag BuyGun5 writes on purchase.
+/// </summary>
+public class GunEquip5 : MonoBehaviour
+{   
+    public GameObject LockImage;
+    public GameObject EquipedText;
+    public Button GunButton;
+    public int IsGunEquiped;
+    void Start()
+    {
+        IsGunEquiped = PlayerPrefs.GetInt("IsGunSold5");
+        if(IsGunEquiped == 1){
+            LockImage.gameObject.SetActive(false);
+            GunButton.interactable = true;
+        }else{
+            LockImage.gameObject.SetActive(true);
+            GunButton.interactable = false;
+        }
+    }
+
+    public void ShowEquipedText(){
+        EquipedText.gameObject.SetActive(true);
+    }
+}
