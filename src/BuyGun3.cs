@@ -38,8 +38,7 @@ public class BuyGun3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// The label is rewritten each frame, overriding the text set in Start.
-		priceText.text = "Price: " + WeaponPrice;
+		priceText.text = "价格: " + WeaponPrice;
 		
 		IsGunSold = PlayerPrefs.GetInt("IsGunSold3");
 		

@@ -37,9 +37,8 @@ public class Setting_script : MonoBehaviour
          // SetFrameRate with the saved index.
          QualityDropDown.value = PlayerPrefs.GetInt("SelectedQuality");
          FrameRateDropDown.value = PlayerPrefs.GetInt("FrameRates");
-         // The caption is set after value, so it shows the third option's label whatever frame
-         // rate was loaded.
-         FrameRateDropDown.captionText.text = "流畅";
+         // The caption is set after value, so it shows the label of the frame rate that was loaded.
+         FrameRateDropDown.captionText.text = FrameRateDropDown.options[FrameRateDropDown.value].text;
 
          SensitivitySliderValue.value = Variables.SensitivityValue;
          SmoothnessSliderValue.value = Variables.SmoothnessValue;
