@@ -1257,6 +1257,7 @@ public class LevelManager : MonoBehaviour
 		MadLevel.LoadLevelByName ("LevelMenu");
 		Variables.playerMoneyGained = 0;
 		SavedVariables.SaveVariables ();
+		Time.timeScale = 1;
 	}
 
 	public void ContinueButtonPressed()
@@ -1264,6 +1265,7 @@ public class LevelManager : MonoBehaviour
 		MadLevel.LoadNextAsync ();
 		Variables.playerMoneyGained = 0;
 		SavedVariables.SaveVariables ();
+		Time.timeScale = 1;
 	}
 
 	/// <summary>
@@ -1275,6 +1277,7 @@ public class LevelManager : MonoBehaviour
 		SceneManager.LoadScene (SceneManager.GetActiveScene ().name);
 		Variables.playerMoneyGained = 0;
 		SavedVariables.SaveVariables ();
+		Time.timeScale = 1;
 	}
 
 	/// <summary>
