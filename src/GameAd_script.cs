@@ -11,6 +11,7 @@ public class GameAd_script : MonoBehaviour
     void Start()
     {   
         adpanal.gameObject.SetActive(false);
+        StartCoroutine(waittoshowad());
     }
 
     /// <summary>
