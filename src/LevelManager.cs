@@ -1128,15 +1128,15 @@ public class LevelManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every frame. It refreshes the HUD and both result menus, counts the clock down, then
-	/// checks for a win or a timeout.
+	/// Runs every frame until the mission is won or lost. It refreshes the HUD and both result
+	/// menus, counts the clock down, then checks for a win or a timeout.
 	/// </summary>
 	void Update()
 	{
 		// The integer cast drops the fraction before dividing. For example, time 125.4 gives
-		// minutes "2" and seconds "5" (125.4 % 60 = 5.4, printed with no decimals).
+		// minutes "2" and seconds "5" (125 % 60 = 5), and 119.7 gives "1" and "59".
 		string minutes = ((int)time / 60).ToString();
-		string seconds = (time % 60).ToString ("f0");
+		string seconds = ((int)time % 60).ToString ();
 
 		EnemyKilled_PopUpText.text = "击杀 +" + moneyGainedText;
 		MoneyGainedTextLoseMenu.text = "" + Variables.playerMoneyGained;
@@ -1191,12 +1191,15 @@ public class LevelManager : MonoBehaviour
 
 				FadeIn ();
 				StartCoroutine (Co_waitToShowWonMenu ());
+				// The result is shown once: the clock and the menus' labels stop at this frame.
+				enabled = false;
 			}
 		}
 		else if (time <= 0f)
 		{
 			FadeIn ();
 			StartCoroutine (Co_waitToShowLoseMenu ());
+			enabled = false;
 		}
 	}
 

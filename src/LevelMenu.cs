@@ -76,7 +76,7 @@ public class LevelMenu : MonoBehaviour {
 		backButton2.gameObject.SetActive (true);
 	}
 	IEnumerator WorldButton2Wait(){
-		yield return new WaitForSeconds (1.5f);
+		yield return new WaitForSeconds (0.1f);
 		MapPanal.gameObject.SetActive (false);
 		World1Panal.gameObject.SetActive (false);
 		World2Panal.gameObject.SetActive (true);

@@ -33,10 +33,12 @@ public class Setting_script : MonoBehaviour
 
          SavedVariables.Load();
 
-         // Setting value here can fire the dropdowns' change events, which then call SetQuality or
-         // SetFrameRate with the saved index.
+         // Setting value fires the dropdowns' change events only when it differs from the current
+         // one, so the saved index is also applied here.
          QualityDropDown.value = PlayerPrefs.GetInt("SelectedQuality");
          FrameRateDropDown.value = PlayerPrefs.GetInt("FrameRates");
+         SetQuality(QualityDropDown.value);
+         SetFrameRate(FrameRateDropDown.value);
          // The caption is set after value, so it shows the label of the frame rate that was loaded.
          FrameRateDropDown.captionText.text = FrameRateDropDown.options[FrameRateDropDown.value].text;
 

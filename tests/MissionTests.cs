@@ -20,8 +20,8 @@ public class MissionTests : PlayTest
 		Assert.False (Shown ("EnemySpawner6") || Shown ("EnemySpawner8"));
 		Assert.Equal (("0 / 12", "3:40", "仓库"), (Text ("HUD/Enemies/Text"), Text ("HUD/Time/Text"), Text ("Inventory_Button/Button/Text")));
 		Assert.Equal ("关卡 7", Level.LevelNameWonMenuText.text);
-		Do ("wait 10");
-		Assert.Equal ("3:30", Text ("HUD/Time/Text"));
+		Do ("wait 10.5");
+		Assert.Equal ("3:29", Text ("HUD/Time/Text"));
 	}
 
 	[Fact]
@@ -60,6 +60,11 @@ public class MissionTests : PlayTest
 		Assert.Equal ("Mission 2", SceneManager.GetActiveScene ().name);
 		Assert.Equal ("2:28", Text ("HUD/Time/Text"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("playerMoneyGained"));
+
+		// Paused right at the win: the result is still shown once.
+		played = Do ("kill", "kill", "kill", "kill", "kill", "kill", "click Pause", "wait 0.5", "click Resume", "wait 1.5");
+		Assert.True (Shown ("WonMenu"));
+		Assert.Equal (1, Count (played, "UnityAdManager: video ad shown"));
 	}
 
 	[Fact]
@@ -78,6 +83,7 @@ public class MissionTests : PlayTest
 		string played = Do ("load Mission 1", "wait 121.5", "show");
 		Assert.True (Shown ("LoseMenu/Out Of Time Text"));
 		Assert.Equal ("未按时完成任务!", Text ("Out Of Time Text"));
+		Assert.Equal ("0:0", Text ("LoseMenu/TimeText/Value"));
 		Assert.Equal (1, Count (played, "UnityAdManager: video ad shown"));
 		Assert.Equal (0f, Time.timeScale);
 

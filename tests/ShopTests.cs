@@ -81,6 +81,12 @@ public class ShopTests : PlayTest
 		Do ("click Sound/Toggle");
 		Assert.False (AudioListener.pause);
 		Assert.Equal (0, PlayerPrefs.GetInt ("MuteState"));
+
+		// The lowest frame rate is the dropdown's own value, so no change event applies it.
+		Do ("set FrameRateDropdown 0");
+		Restart ();
+		Do ("click Settings", "show");
+		Assert.Equal (15, Application.targetFrameRate);
 	}
 
 	[Fact]
